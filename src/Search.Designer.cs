@@ -255,7 +255,19 @@ namespace GalmeNia
 		{
 			ListBox1.Items.Clear();
 			ProgressBar1.Value = 0;
-			ProgressBar1.Maximum = checked(MyProject.Computer.FileSystem.GetFiles(searchDir.Text).ToList().Count + MyProject.Computer.FileSystem.GetDirectories(searchDir.Text).ToList().Count);
+			try
+			{
+				ProgressBar1.Maximum = checked(MyProject.Computer.FileSystem.GetFiles(searchDir.Text).ToList().Count + MyProject.Computer.FileSystem.GetDirectories(searchDir.Text).ToList().Count);
+			}
+			catch (Exception projectError)
+			{
+				ProjectData.SetProjectError(projectError);
+				Exception ex = projectError;
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, null);
+				ProjectData.ClearProjectError();
+				return;
+			}
+			Button1.Enabled = false;
 			foreach (string file in MyProject.Computer.FileSystem.GetFiles(searchDir.Text))
 			{
 				if (MyProject.Computer.FileSystem.GetFileInfo(file).Name.Contains(searchTerm.Text))
@@ -276,6 +288,7 @@ namespace GalmeNia
 				progressBar2.Value = checked(progressBar2.Value + 1);
 				Application.DoEvents();
 			}
+			Button1.Enabled = true;
 		}
 
 		private void ListBox1_DoubleClick(object sender, EventArgs e)
@@ -288,14 +301,14 @@ namespace GalmeNia
 			if (text.StartsWith("[DIR] "))
 			{
 				text = text.Replace("[DIR] ", "");
-				MyProject.Forms.Explorer1.path = searchDir.Text + text + "\\";
+				MyProject.Forms.Explorer1.path = MyProject.Computer.FileSystem.CombinePath(searchDir.Text, text) + "\\";
 				MyProject.Forms.Explorer1.LoadListView();
 				Close();
 				return;
 			}
 			try
 			{
-				Process.Start(searchDir.Text + text);
+				Process.Start(MyProject.Computer.FileSystem.CombinePath(searchDir.Text, text));
 			}
 			catch (Exception projectError)
 			{

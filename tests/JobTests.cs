@@ -16,9 +16,23 @@ namespace GalmeNia.Tests
 	public class JobTests : IDisposable
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
+		private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+		private string alert;
 
 		public JobTests()
 		{
+			// Closes each message box that a test opens and keeps its text and icon.
+			timer.Tick += (sender, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
+				if (box != null)
+				{
+					alert = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+					alert += " " + box.GetType().GetField("alert_type", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+					box.Close();
+				}
+			};
+			timer.Start();
 			Directory.CreateDirectory(folder + "alphadir");
 			Directory.CreateDirectory(folder + "other");
 			File.WriteAllText(folder + "alphadir/inner.txt", "");
@@ -28,6 +42,7 @@ namespace GalmeNia.Tests
 
 		public void Dispose()
 		{
+			timer.Dispose();
 			foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 			{
 				form.Close();
@@ -47,7 +62,7 @@ namespace GalmeNia.Tests
 			MyProject.Forms.Explorer1.Button2.PerformClick();
 			Search search = MyProject.Forms.Search;
 			search.searchTerm.Text = term;
-			search.searchDir.Text = folder;
+			search.searchDir.Text = folder.TrimEnd('/');
 			search.Button1.PerformClick();
 			return search;
 		}
@@ -99,9 +114,15 @@ namespace GalmeNia.Tests
 		public void SearchListsFilesThenFoldersAndStepsOnceAnEntry()
 		{
 			Search search = SearchFor("alpha");
+			search.BeginInvoke(new Action(search.Button1.PerformClick));
+			search.Button1.PerformClick();
 			Assert.Equal(new object[] { "alpha.txt", "[DIR] alphadir" }, search.ListBox1.Items.Cast<object>());
 			Assert.Equal(4, search.ProgressBar1.Maximum);
 			Assert.Equal(4, search.ProgressBar1.Value);
+			Assert.True(search.Button1.Enabled);
+			search.searchDir.Text = folder + "missing";
+			search.Button1.PerformClick();
+			Assert.Equal("Could not find a part of the path '" + folder + "missing'. Error", alert);
 		}
 
 		[Fact]
@@ -134,22 +155,8 @@ namespace GalmeNia.Tests
 		{
 			Search search = SearchFor("beta");
 			search.ListBox1.SelectedIndex = 0;
-			string message = null;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += (sender, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
-				if (box != null)
-				{
-					message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-					message += " " + box.GetType().GetField("alert_type", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-					box.Close();
-				}
-			};
-			timer.Start();
 			DoubleClick(search.ListBox1);
-			timer.Stop();
-			Assert.Equal("Access denied Error", message);
+			Assert.Equal("Access denied Error", alert);
 		}
 
 		[Fact]
