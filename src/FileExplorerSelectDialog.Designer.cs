@@ -143,8 +143,7 @@ namespace GalmeNia
 			ListBox1.Items.Clear();
 			foreach (DriveInfo drive in MyProject.Computer.FileSystem.Drives)
 			{
-				string text = "";
-				text = (drive.IsReady ? (text + drive.DriveType.ToString() + " @ " + drive.VolumeLabel + " (" + drive.RootDirectory.FullName + ")") : (text + drive.DriveType.ToString() + " @ " + drive.RootDirectory.FullName + " (Not Ready)"));
+				string text = drive.IsReady ? (drive.DriveType.ToString() + " @ " + drive.VolumeLabel + " (" + drive.RootDirectory.FullName + ")") : (drive.DriveType.ToString() + " @ " + drive.RootDirectory.FullName + " (Not Ready)");
 				disks.Add(drive.RootDirectory.FullName);
 				ListBox1.Items.Add(text);
 			}

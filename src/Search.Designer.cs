@@ -259,10 +259,9 @@ namespace GalmeNia
 			{
 				ProgressBar1.Maximum = checked(MyProject.Computer.FileSystem.GetFiles(searchDir.Text).ToList().Count + MyProject.Computer.FileSystem.GetDirectories(searchDir.Text).ToList().Count);
 			}
-			catch (Exception projectError)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
+				ProjectData.SetProjectError(ex);
 				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, null);
 				ProjectData.ClearProjectError();
 				return;
@@ -274,8 +273,7 @@ namespace GalmeNia
 				{
 					ListBox1.Items.Add(MyProject.Computer.FileSystem.GetFileInfo(file).Name);
 				}
-				ProgressBar progressBar = ProgressBar1;
-				progressBar.Value = checked(progressBar.Value + 1);
+				ProgressBar1.Value = checked(ProgressBar1.Value + 1);
 				Application.DoEvents();
 			}
 			foreach (string directory in MyProject.Computer.FileSystem.GetDirectories(searchDir.Text))
@@ -284,8 +282,7 @@ namespace GalmeNia
 				{
 					ListBox1.Items.Add("[DIR] " + MyProject.Computer.FileSystem.GetDirectoryInfo(directory).Name);
 				}
-				ProgressBar progressBar2 = ProgressBar1;
-				progressBar2.Value = checked(progressBar2.Value + 1);
+				ProgressBar1.Value = checked(ProgressBar1.Value + 1);
 				Application.DoEvents();
 			}
 			Button1.Enabled = true;
@@ -310,10 +307,9 @@ namespace GalmeNia
 			{
 				Process.Start(MyProject.Computer.FileSystem.CombinePath(searchDir.Text, text));
 			}
-			catch (Exception projectError)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
+				ProjectData.SetProjectError(ex);
 				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, null);
 				ProjectData.ClearProjectError();
 			}
