@@ -68,7 +68,7 @@ namespace GalmeNia
 
 		public FileExplorerSelectDialog()
 		{
-			Load += new EventHandler(FileExplorerSelectDialog_Load);
+			Load += FileExplorerSelectDialog_Load;
 			disks = new List<string>();
 			InitializeComponent();
 		}

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using GalmeNia.My;
@@ -257,12 +256,12 @@ namespace GalmeNia
 			ProgressBar1.Value = 0;
 			try
 			{
-				ProgressBar1.Maximum = checked(MyProject.Computer.FileSystem.GetFiles(searchDir.Text).ToList().Count + MyProject.Computer.FileSystem.GetDirectories(searchDir.Text).ToList().Count);
+				ProgressBar1.Maximum = checked(MyProject.Computer.FileSystem.GetFiles(searchDir.Text).Count + MyProject.Computer.FileSystem.GetDirectories(searchDir.Text).Count);
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, null);
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
 				ProjectData.ClearProjectError();
 				return;
 			}
@@ -310,7 +309,7 @@ namespace GalmeNia
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, null);
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
 				ProjectData.ClearProjectError();
 			}
 		}
