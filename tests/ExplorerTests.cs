@@ -12,14 +12,14 @@ using Xunit;
 
 namespace GalmeNia.Tests
 {
-	// One test a job of ../shared/JOBS.md, driven through the forms as MyProject joins them.
-	public class JobTests : IDisposable
+	// Drives the program through its forms, as MyProject joins them.
+	public class ExplorerTests : IDisposable
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
 		private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 		private string alert;
 
-		public JobTests()
+		public ExplorerTests()
 		{
 			// Closes each message box that a test opens and keeps its text and icon.
 			timer.Tick += (sender, e) =>
