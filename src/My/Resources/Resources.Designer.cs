@@ -25,8 +25,7 @@ namespace GalmeNia.My.Resources
 			{
 				if (object.ReferenceEquals(resourceMan, null))
 				{
-					ResourceManager resourceManager = new ResourceManager("GalmeNia.Resources", typeof(Resources).Assembly);
-					resourceMan = resourceManager;
+					resourceMan = new ResourceManager("GalmeNia.Resources", typeof(Resources).Assembly);
 				}
 				return resourceMan;
 			}
